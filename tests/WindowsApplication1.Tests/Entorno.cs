@@ -49,6 +49,15 @@ namespace WindowsApplication1.Tests
             return conexion;
         }
 
+        // Abre Parametros como lo abre el usuario: desde el menú de la ventana principal.
+        public static Parametros AbrirParametros()
+        {
+            MDIParent1 principal = new MDIParent1();
+            principal.Show();
+            Campo<ToolStripMenuItem>(principal, "parametrosToolStripMenuItem").PerformClick();
+            return (Parametros)principal.ActiveMdiChild;
+        }
+
         public static T Campo<T>(object objeto, string nombre)
         {
             return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);

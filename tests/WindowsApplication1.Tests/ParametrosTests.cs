@@ -5,14 +5,6 @@ namespace WindowsApplication1.Tests
 {
     public class ParametrosTests : PruebaConFormularios
     {
-        static Parametros Abrir()
-        {
-            MDIParent1 principal = new MDIParent1();
-            principal.Show();
-            Entorno.Campo<ToolStripMenuItem>(principal, "parametrosToolStripMenuItem").PerformClick();
-            return (Parametros)principal.ActiveMdiChild;
-        }
-
         [Fact]
         public void MuestraLoQueGuardaLaBaseDeDatos()
         {
@@ -23,7 +15,7 @@ namespace WindowsApplication1.Tests
                 + "INSERT INTO cajeros VALUES (1, 'ANA', '11'), (2, 'LUIS', '22'), (3, '', ''), (4, '', '');"
                 + "INSERT INTO par_caj VALUES (1, 1), (1, 2), (1, 3), (1, 4);");
 
-            Parametros parametros = Abrir();
+            Parametros parametros = Entorno.AbrirParametros();
 
             Assert.Equal("MI TIENDA", Entorno.Campo<TextBox>(parametros, "Header1").Text);
             Assert.Equal("GRACIAS", Entorno.Campo<TextBox>(parametros, "Footer1").Text);
