@@ -207,8 +207,8 @@ namespace WindowsApplication1
                 }
                 // The user's name, up to 20 characters, is appended to the working folder plus
                 // QuanotraManager2. No extension or format is given, so Excel's default applies.
-                // The QuanotraManager2 folder must already exist or the save fails.
-                _workbook.SaveAs(MDIParent1.directorioDeTrabajo + @"\AclasManager2\" + this.textBox1.Text, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                // QuanotraManager2 is the folder SQliteClass opens the database from, so it exists.
+                _workbook.SaveAs(MDIParent1.directorioDeTrabajo + @"\QuanotraManager2\" + this.textBox1.Text, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                 // Excel is quit before its COM objects are released. Every worksheet fetched above
                 // is released, and each call also forces a garbage collection.
                 application.Quit();

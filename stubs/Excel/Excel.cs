@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using MiniExcelLibs;
+using MiniExcelLibs.OpenXml;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -83,7 +84,9 @@ namespace Microsoft.Office.Interop.Excel
             {
                 hojas.Add(hoja.Name, ((Range)hoja.Cells).Filas());
             }
-            MiniExcel.SaveAs(ruta, hojas, false, excelType: ExcelType.XLSX);
+            // Plain cells, as Excel writes them: no table style, filter or frozen row of MiniExcel's.
+            OpenXmlConfiguration configuracion = new OpenXmlConfiguration { TableStyles = TableStyles.None, AutoFilter = false, FreezeRowCount = 0 };
+            MiniExcel.SaveAs(ruta, hojas, false, excelType: ExcelType.XLSX, configuration: configuracion);
         }
     }
 

@@ -49,13 +49,13 @@ namespace WindowsApplication1.Tests
             return conexion;
         }
 
-        // Abre Parametros como lo abre el usuario: desde el menú de la ventana principal.
-        public static Parametros AbrirParametros()
+        // Abre un formulario como lo abre el usuario: desde el menú de la ventana principal.
+        public static Form AbrirDesdeMenu(string elemento)
         {
             MDIParent1 principal = new MDIParent1();
             principal.Show();
-            Campo<ToolStripMenuItem>(principal, "parametrosToolStripMenuItem").PerformClick();
-            return (Parametros)principal.ActiveMdiChild;
+            Campo<ToolStripMenuItem>(principal, elemento).PerformClick();
+            return principal.ActiveMdiChild;
         }
 
         public static T Campo<T>(object objeto, string nombre)

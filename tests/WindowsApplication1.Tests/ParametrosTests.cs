@@ -15,7 +15,7 @@ namespace WindowsApplication1.Tests
                 + "INSERT INTO cajeros VALUES (1, 'ANA', '11'), (2, 'LUIS', '22'), (3, '', ''), (4, '', '');"
                 + "INSERT INTO par_caj VALUES (1, 1), (1, 2), (1, 3), (1, 4);");
 
-            Parametros parametros = Entorno.AbrirParametros();
+            Parametros parametros = (Parametros)Entorno.AbrirDesdeMenu("parametrosToolStripMenuItem");
 
             Assert.Equal("MI TIENDA", Entorno.Campo<TextBox>(parametros, "Header1").Text);
             Assert.Equal("GRACIAS", Entorno.Campo<TextBox>(parametros, "Footer1").Text);

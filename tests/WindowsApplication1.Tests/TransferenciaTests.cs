@@ -31,7 +31,7 @@ namespace WindowsApplication1.Tests
         {
             string carpeta = Entorno.Preparar();
             string registros = PrepararRegistros(carpeta, true);
-            Parametros parametros = Entorno.AbrirParametros();
+            Parametros parametros = (Parametros)Entorno.AbrirDesdeMenu("parametrosToolStripMenuItem");
 
             Rellenar(parametros, "MI TIENDA", "12", "3", "ANA", true);
             Entorno.Campo<Button>(parametros, "button2").PerformClick();
@@ -61,7 +61,7 @@ namespace WindowsApplication1.Tests
         {
             string carpeta = Entorno.Preparar();
             string registros = PrepararRegistros(carpeta, false);
-            Parametros parametros = Entorno.AbrirParametros();
+            Parametros parametros = (Parametros)Entorno.AbrirDesdeMenu("parametrosToolStripMenuItem");
 
             Entorno.Campo<Button>(parametros, "button2").PerformClick();
             Entorno.Campo<Button>(parametros, "button1").PerformClick();
