@@ -183,28 +183,28 @@ static int transferir(const char *origen, const char *destino, const char *LogFi
 	return 0;
 }
 
-int TransDnParam(int iEcrId, const char *HexFileName, const char *LogFileName)
+/* Moves parameters between the program's hex file and register N's memory: down to it, or up from it. */
+static int transferir_param(int iEcrId, const char *HexFileName, const char *LogFileName, int subida, const char *operacion)
 {
-	char memoria[MAX_RUTA], local[MAX_RUTA];
+	char memoria[MAX_RUTA], local[MAX_RUTA], mensaje[128];
 	const char *puerto = puerto_de(iEcrId);
 	if (puerto == NULL || !memoria_registro(puerto, iEcrId, memoria)) {
-		escribir_mensaje(LogFileName, "TransDnParam: no port is open for this register");
+		snprintf(mensaje, sizeof mensaje, "%s: no port is open for this register", operacion);
+		escribir_mensaje(LogFileName, mensaje);
 		return 2;
 	}
 	ruta_local(HexFileName, local);
-	return transferir(local, memoria, LogFileName, "TransDnParam");
+	return subida ? transferir(memoria, local, LogFileName, operacion) : transferir(local, memoria, LogFileName, operacion);
+}
+
+int TransDnParam(int iEcrId, const char *HexFileName, const char *LogFileName)
+{
+	return transferir_param(iEcrId, HexFileName, LogFileName, 0, "TransDnParam");
 }
 
 int TransUpParam(int iEcrId, const char *HexFileName, const char *LogFileName)
 {
-	char memoria[MAX_RUTA], local[MAX_RUTA];
-	const char *puerto = puerto_de(iEcrId);
-	if (puerto == NULL || !memoria_registro(puerto, iEcrId, memoria)) {
-		escribir_mensaje(LogFileName, "TransUpParam: no port is open for this register");
-		return 2;
-	}
-	ruta_local(HexFileName, local);
-	return transferir(memoria, local, LogFileName, "TransUpParam");
+	return transferir_param(iEcrId, HexFileName, LogFileName, 1, "TransUpParam");
 }
 
 static int valor_hex(char c)

@@ -82,7 +82,7 @@ namespace Microsoft.Office.Interop.Excel
             Dictionary<string, object> hojas = new Dictionary<string, object>();
             foreach (WorksheetClass hoja in sheets.lista)
             {
-                hojas.Add(hoja.Name, ((Range)hoja.Cells).Filas());
+                hojas.Add(hoja.Name, hoja.Cells.Filas());
             }
             // Plain cells, as Excel writes them: no table style, filter or frozen row of MiniExcel's.
             OpenXmlConfiguration configuracion = new OpenXmlConfiguration { TableStyles = TableStyles.None, AutoFilter = false, FreezeRowCount = 0 };
@@ -101,22 +101,11 @@ namespace Microsoft.Office.Interop.Excel
             get { return lista[Convert.ToInt32(Index) - 1]; }
         }
 
-        // Adds one sheet after After, else before Before, else before the active sheet.
+        // Adds one sheet after After, or at the end.
         public object Add(object Before, object After, object Count, object Type)
         {
             Worksheet hoja = new WorksheetClass(this, "Hoja" + (lista.Count + 1));
-            if (After is Worksheet)
-            {
-                lista.Insert(lista.IndexOf((Worksheet)After) + 1, hoja);
-            }
-            else if (Before is Worksheet)
-            {
-                lista.Insert(lista.IndexOf((Worksheet)Before), hoja);
-            }
-            else
-            {
-                lista.Insert(activa == null ? lista.Count : lista.IndexOf(activa), hoja);
-            }
+            lista.Insert(After is Worksheet ? lista.IndexOf((Worksheet)After) + 1 : lista.Count, hoja);
             return hoja;
         }
     }
