@@ -1767,7 +1767,8 @@ namespace WindowsApplication1
 			// PARAM_Beep_when_AC_Lost = 4
 
 				//primer verificación
-				if (chBox_2.Checked == true)
+				// The box silences the alarm: a checked box sends 0, and 1 makes the alarm sound.
+				if (chBox_2.Checked == false)
 				{	
 					parametros[contador] = PARAM_Beep_when_AC_Lost + caracter_separador + "1";
 					parametrosT_mysql[contador] = "1";
@@ -2032,11 +2033,9 @@ namespace WindowsApplication1
 			// or names are written as replacements.
 			StreamWriter rd = new StreamWriter(st,Encoding.Default);
 
-			// This method starts the counter at 1, while capturar_ParametrosInterfaz starts at 0.
-			// Every parametros slot here is therefore one higher, but the file line order is the
-			// same. Slot 1 gets the id line, and the MPRATE value lands in parametrosT_mysql[2],
-			// the PPRATE value in [3], and so on.
-			int contador = 1;
+			// The counter starts at 0, as in capturar_ParametrosInterfaz, so each value lands in the
+			// same parametrosT_mysql slot that the table inserts read.
+			int contador = 0;
 			//parametros[1] = PARAM_ID (esto en el txt)
 			// parámetros.ID
 				parametros[contador] = PARAM_ID + caracter_separador + "0";
@@ -2076,7 +2075,8 @@ namespace WindowsApplication1
 			// PARAM_Beep_when_AC_Lost = 4
 
 				//primer verificación
-				if (chBox_2.Checked == true)
+				// The box silences the alarm: a checked box sends 0, and 1 makes the alarm sound.
+				if (chBox_2.Checked == false)
 				{	
 					parametros[contador] = PARAM_Beep_when_AC_Lost + caracter_separador + "1";
 					parametrosT_mysql[contador] = "1";
@@ -2925,8 +2925,8 @@ namespace WindowsApplication1
 						}
 
 						//Parámetro 4
-
-						if(dbds.Tables["parametros"].Rows[0][2].ToString() == "1")
+						// The table keeps the value sent to the register, where 0 means silenced.
+						if(dbds.Tables["parametros"].Rows[0][2].ToString() == "0")
 						{
 								chBox_2.Checked = true;
 						}
@@ -3126,21 +3126,26 @@ namespace WindowsApplication1
 
             if ( MDIParent1.numeroAuxiliar == 3 ) {
 				fr_est.Close();
-				// The send file is converted to hex before transfer. The result of the conversion
-				// is not checked, and the transfer still runs if the conversion fails.
+				// The send file is converted to hex before transfer. If the conversion fails, nothing
+				// is transferred and the error is shown.
 				exito = ParamTxtToHex(MDIParent1.directorioDeTrabajo + "\\Param_data_Env.txt",MDIParent1.directorioDeTrabajo + "\\Param_data_Env.hex",MDIParent1.directorioDeTrabajo + "\\Param_data_Env.err",false);
-                System.Threading.Thread.Sleep( 1000 );
-				l_Ret = TransDnParam(MDIParent1.numerodemaquina, MDIParent1.directorioDeTrabajo + "\\Param_data_Env.hex", MDIParent1.directorioDeTrabajo + "\\Param_data_Env.log");
-				f5l.Show();
-				f5l.Refresh();
-				f5l.Update();
-				f5l.timerf.Enabled = true;
-				f5l.timerf.Start();
+				if ( exito ) {
+	                System.Threading.Thread.Sleep( 1000 );
+					l_Ret = TransDnParam(MDIParent1.numerodemaquina, MDIParent1.directorioDeTrabajo + "\\Param_data_Env.hex", MDIParent1.directorioDeTrabajo + "\\Param_data_Env.log");
+					f5l.Show();
+					f5l.Refresh();
+					f5l.Update();
+					f5l.timerf.Enabled = true;
+					f5l.timerf.Start();
 
-				// This waits in a DoEvents loop until the frmTransf timer disables itself. Because
-				// this form is disabled, other input on it is blocked in the meantime.
-				while ( f5l.timerf.Enabled ) {
-					System.Windows.Forms.Application.DoEvents();
+					// This waits in a DoEvents loop until the frmTransf timer disables itself. Because
+					// this form is disabled, other input on it is blocked in the meantime.
+					while ( f5l.timerf.Enabled ) {
+						System.Windows.Forms.Application.DoEvents();
+					}
+				}
+				else {
+					MessageBox.Show("No se pudieron preparar los parámetros para la máquina. Revise los datos e intente nuevamente", "Información del sistema", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}	
 
@@ -3163,6 +3168,8 @@ namespace WindowsApplication1
 
 			frmTransf2 fr_est=new frmTransf2();
 			frmTransf f5l=new frmTransf(MDIParent1.modelomaquina, "recibirParametros",objeto_util);
+			// A Param_data.txt left by an earlier receive is removed, so only this receive's is read.
+			File.Delete(MDIParent1.directorioDeTrabajo + "\\Param_data.txt");
 
 			if ( MDIParent1.numeroAuxiliar != 3 ) {
 				fr_est.Show();
@@ -3173,8 +3180,8 @@ namespace WindowsApplication1
 
 			if ( MDIParent1.numeroAuxiliar == 3 ) {
 				fr_est.Close();
-				// The upload writes Param_data.hex. Only after the wait loop is it converted to
-				// Param_data.txt, which leerParametrosTxt_mysql then parses.
+				// The upload writes Param_data.hex. Only after the wait loop, and only if the upload
+				// succeeded, is it converted to Param_data.txt, which leerParametrosTxt_mysql then parses.
 				l_Ret = TransUpParam(MDIParent1.numerodemaquina, MDIParent1.directorioDeTrabajo + "\\Param_data.hex", MDIParent1.directorioDeTrabajo + "\\Param_data.log");
                 System.Threading.Thread.Sleep(1000);
 				f5l.Show();
@@ -3188,7 +3195,7 @@ namespace WindowsApplication1
 				}
 
 				//Convertir el archivo Param_data.hex recibido en Param_data.txt
-				exito = ParamHexToTxt(MDIParent1.directorioDeTrabajo + "\\Param_data.hex",MDIParent1.directorioDeTrabajo + "\\Param_data.txt",MDIParent1.directorioDeTrabajo + "\\Param_data.log",true);
+				if ( l_Ret == 0 ) exito = ParamHexToTxt(MDIParent1.directorioDeTrabajo + "\\Param_data.hex",MDIParent1.directorioDeTrabajo + "\\Param_data.txt",MDIParent1.directorioDeTrabajo + "\\Param_data.log",true);
 
 			}
 			
@@ -3209,15 +3216,14 @@ namespace WindowsApplication1
 			/* Recibir y actualizar parámetros desde R5X hasta la base de datos y txt */
 			recibirParametros();
 
-			// Initialize on a string array does not clear its contents, so slots keep their values
-			// from the last send or receive. This differs from the Array.Clear used in
-			// button2_Click.
-			parametrosT_mysql.Initialize();
+			// The slots are cleared, as in button2_Click, so no value from the last send or receive
+			// is kept.
+			Array.Clear(parametrosT_mysql,0,parametrosT_mysql.Length);
 		
-			// If the transfer did not produce Param_data.txt, the parse is skipped. The tables are
-			// then rewritten from whatever the slots already hold.
+			// If the transfer did not produce Param_data.txt, nothing was received and the tables
+			// are left as they are.
 			leerParametrosTxt_mysql();
-			descargarDesdeParametrosT_mysqlR();
+			if(File.Exists(MDIParent1.directorioDeTrabajo + "\\Param_data.txt") == true) descargarDesdeParametrosT_mysqlR();
 		
 			// Obtener parámetros desde la base de datos
 			// Leer parámetros generales, lineas, impuestos, codigo de barras y cajeros

@@ -33,7 +33,7 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// A return of 0 does not tell a failed statement apart from one that changed no rows.
+        /// A failed statement is rolled back and its exception goes on to the caller.
         /// </summary>
         public int ExecuteNonQuery(String sql)
         {
@@ -44,17 +44,18 @@ namespace WindowsApplication1
             command.CommandText = sql;
             command.CommandType = CommandType.Text;
 
+            // Each call starts its own transaction, so only this statement is committed. If it
+            // throws, the transaction is rolled back and the error is thrown on.
+            transaccion = conn.BeginTransaction();
             try
             {
-                // Each call starts its own transaction, so only this statement is committed. If it
-                // throws, nothing is rolled back here and the error becomes 0.
-                transaccion = conn.BeginTransaction();
                 resultado = command.ExecuteNonQuery();
                 transaccion.Commit();
             }
             catch (Exception e)
             {
-                resultado = 0;
+                transaccion.Rollback();
+                throw;
             }
             return resultado;
         }

@@ -46,15 +46,15 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Refreshes the statuses from the file. The machine number, port and model are queried but
-        /// their results are discarded.
+        /// Refreshes the statuses from the file, and the machine number, port and model from the
+        /// database.
         /// </summary>
         public void Actualizar()
         {
             ObtEstados();
-            ObtNumMaq_mysql();
-            ObtNumPue_mysql();
-            ObtModMaq_mysql();
+            numeroMaquina = ObtNumMaq_mysql();
+            nombrePuerto = ObtNumPue_mysql();
+            modeloMaquina = ObtModMaq_mysql();
         }
 
         //Function that gets the number of the last used machine from the database.

@@ -24,7 +24,7 @@ CREATE TABLE par_caj (id_par INTEGER, id_caj INTEGER);
 INSERT INTO maquinas VALUES (1, 'CR68AF', 1);
 INSERT INTO com VALUES ('COM1', 9600);
 
-INSERT INTO parametros VALUES (1, '0', '0', '0', '0', '0', '0', '0', 'DISABLE', '1', '0', '0', '0');
+INSERT INTO parametros VALUES (1, '0', '1', '0', '0', '0', '0', '0', 'DISABLE', '1', '0', '0', '0');
 INSERT INTO lineas VALUES (1, ''), (2, ''), (3, ''), (4, ''), (5, ''), (6, ''), (7, ''), (8, '');
 INSERT INTO par_linea VALUES (1, 1), (1, 2), (1, 3), (1, 4), (1, 5), (1, 6), (1, 7), (1, 8);
 INSERT INTO cod_barra VALUES (1, '0'), (2, '0'), (3, '0'), (4, '0'), (5, '0'), (6, '0'), (7, '0'), (8, '0'), (9, '0'), (10, '0');

@@ -27,19 +27,7 @@ namespace WindowsApplication1.Tests
             BaseDatosNueva formulario = (BaseDatosNueva)Entorno.AbrirDesdeMenu("baseDatosNuevaToolStripMenuItem");
             Entorno.Campo<TextBox>(formulario, "textBox1").Text = "copia";
 
-            // Los cuadros de mensaje son modales: un temporizador del mismo hilo los va aceptando.
-            Timer aceptarMensajes = new Timer();
-            aceptarMensajes.Interval = 50;
-            aceptarMensajes.Tick += delegate
-            {
-                foreach (Form mensaje in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).ToList())
-                {
-                    mensaje.Close();
-                }
-            };
-            aceptarMensajes.Start();
-            Entorno.Campo<Button>(formulario, "button1").PerformClick();
-            aceptarMensajes.Stop();
+            Entorno.AceptarMensajes(Entorno.Campo<Button>(formulario, "button1").PerformClick);
 
             Assert.True(formulario.IsDisposed);
             string libro = Path.Combine(carpeta, "QuanotraManager2", "copia.xlsx");
@@ -51,7 +39,7 @@ namespace WindowsApplication1.Tests
             Assert.Equal(new object[] { "5", "7790001", "PLU", "AZUCAR", "ROJO" }, Hoja(libro, "TECL")[1].Values);
             List<IDictionary<string, object>> param = Hoja(libro, "PARAM");
             Assert.Equal("ID", param[0]["A"]);
-            Assert.Equal(new object[] { "1", "1", "0", "0", "0", "0", "0", "0", "DISABLE", "1", "0", "0", "3" }, param[1].Values);
+            Assert.Equal(new object[] { "1", "1", "1", "0", "0", "0", "0", "0", "DISABLE", "1", "0", "0", "3" }, param[1].Values);
             Assert.Equal(new object[] { "1", "MI TIENDA" }, Hoja(libro, "LIN")[1].Values);
             Assert.Equal(new object[] { "1", "ANA", "11" }, Hoja(libro, "CAJ")[1].Values);
             Assert.Equal(new object[] { "1", "7" }, Hoja(libro, "CB")[1].Values);

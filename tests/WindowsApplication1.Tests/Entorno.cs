@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -56,6 +57,27 @@ namespace WindowsApplication1.Tests
             principal.Show();
             Campo<ToolStripMenuItem>(principal, elemento).PerformClick();
             return principal.ActiveMdiChild;
+        }
+
+        // Los cuadros de mensaje son modales: un temporizador del mismo hilo los va aceptando mientras
+        // corre la acción. Devuelve el título de cada uno.
+        public static List<string> AceptarMensajes(Action accion)
+        {
+            List<string> titulos = new List<string>();
+            Timer aceptarMensajes = new Timer();
+            aceptarMensajes.Interval = 50;
+            aceptarMensajes.Tick += delegate
+            {
+                foreach (Form mensaje in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).ToList())
+                {
+                    titulos.Add(mensaje.Text);
+                    mensaje.Close();
+                }
+            };
+            aceptarMensajes.Start();
+            accion();
+            aceptarMensajes.Stop();
+            return titulos;
         }
 
         public static T Campo<T>(object objeto, string nombre)

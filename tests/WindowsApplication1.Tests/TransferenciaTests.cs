@@ -54,6 +54,14 @@ namespace WindowsApplication1.Tests
             Assert.Contains("HeadMessageLine1=MI TIENDA", File.ReadAllLines(Path.Combine(carpeta, "Param_data.txt")));
             Assert.Equal("MI TIENDA", Entorno.Campo<TextBox>(parametros, "Header1").Text);
             Assert.True(Entorno.Campo<CheckBox>(parametros, "chBox_7").Checked);
+
+            // El registro se queda sin parámetros: la subida falla y no vale lo recibido antes.
+            File.Delete(Path.Combine(registros, "COM1", "ECR1.hex"));
+            Entorno.Ejecutar("UPDATE lineas SET linea = 'OTRA'");
+            Entorno.Campo<Button>(parametros, "button1").PerformClick();
+
+            Assert.Equal("OTRA", Entorno.Consultar("SELECT linea FROM lineas WHERE id = 1"));
+            Assert.Equal("12", Entorno.Consultar("SELECT valor FROM impuestos WHERE id = 1"));
         }
 
         [Fact]
@@ -63,12 +71,29 @@ namespace WindowsApplication1.Tests
             string registros = PrepararRegistros(carpeta, false);
             Parametros parametros = (Parametros)Entorno.AbrirDesdeMenu("parametrosToolStripMenuItem");
 
+            Entorno.Campo<TextBox>(parametros, "Tax1").Text = "12";
             Entorno.Campo<Button>(parametros, "button2").PerformClick();
             Entorno.Campo<Button>(parametros, "button1").PerformClick();
 
             Assert.False(File.Exists(Path.Combine(carpeta, "Param_data_Env.hex")));
             Assert.False(File.Exists(Path.Combine(carpeta, "Param_data.hex")));
             Assert.Empty(Directory.GetFileSystemEntries(registros));
+            Assert.True(parametros.Enabled);
+            // Sin nada recibido, las tablas guardan lo enviado.
+            Assert.Equal("12", Entorno.Consultar("SELECT valor FROM impuestos WHERE id = 1"));
+        }
+
+        [Fact]
+        public void SiNoSePuedePrepararElArchivoDelRegistroNoSeEnviaNadaYSeAvisa()
+        {
+            string carpeta = Entorno.Preparar();
+            string registros = PrepararRegistros(carpeta, true);
+            // Donde va el archivo hexadecimal hay una carpeta: no se puede escribir.
+            Directory.CreateDirectory(Path.Combine(carpeta, "Param_data_Env.hex"));
+            Parametros parametros = (Parametros)Entorno.AbrirDesdeMenu("parametrosToolStripMenuItem");
+
+            Assert.Equal(new[] { "Información del sistema" }, Entorno.AceptarMensajes(Entorno.Campo<Button>(parametros, "button2").PerformClick));
+            Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(registros, "COM1")));
             Assert.True(parametros.Enabled);
         }
 
